@@ -28,11 +28,17 @@ namespace Melteria.MiniEmr.Example
 
     public static class Program
     {
-        public static async Task Main(string[] args)
+        public static async Task<IAbpApplicationWithInternalServiceProvider> BootAsync()
         {
-            using var application = await AbpApplicationFactory.CreateAsync<MiniEmrExampleModule>(
+            var application = await AbpApplicationFactory.CreateAsync<MiniEmrExampleModule>(
                 options => options.UseAutofac());
             await application.InitializeAsync();
+            return application;
+        }
+
+        public static async Task Main(string[] args)
+        {
+            using var application = await BootAsync();
             var services = application.ServiceProvider;
 
             var definitions = services.GetRequiredService<IFeatureDefinitionManager>();

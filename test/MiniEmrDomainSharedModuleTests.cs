@@ -8,7 +8,6 @@ using Melteria.MiniEmr.Localization;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Localization;
 using Microsoft.Extensions.Options;
-using Volo.Abp;
 using Volo.Abp.Features;
 using Volo.Abp.Localization.ExceptionHandling;
 using Volo.Abp.Validation.StringValues;
@@ -18,18 +17,10 @@ namespace Melteria.MiniEmr.Tests
 {
     public class MiniEmrDomainSharedModuleTests
     {
-        private static async Task<IAbpApplicationWithInternalServiceProvider> BootAsync()
-        {
-            var application = await AbpApplicationFactory.CreateAsync<MiniEmrExampleModule>(
-                options => options.UseAutofac());
-            await application.InitializeAsync();
-            return application;
-        }
-
         [Fact]
         public async Task Defines_The_Enable_Toggle_Off_By_Default()
         {
-            using var application = await BootAsync();
+            using var application = await Program.BootAsync();
             var definitions = application.ServiceProvider.GetRequiredService<IFeatureDefinitionManager>();
 
             var group = Assert.Single(await definitions.GetGroupsAsync(), g => g.Name == MiniEmrFeatures.GroupName);
@@ -44,7 +35,7 @@ namespace Melteria.MiniEmr.Tests
         [Fact]
         public async Task Reads_Texts_From_Json_With_Validation_Fallback()
         {
-            using var application = await BootAsync();
+            using var application = await Program.BootAsync();
             var services = application.ServiceProvider;
             var localizer = services.GetRequiredService<IStringLocalizer<MiniEmrResource>>();
 
